@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.ComponentModel;
+using System.Drawing;
+using iBloodTracker.Common;
+using iBloodTracker.Controls.Filters;
+
+internal sealed partial class FilterEditorControl : UserControl {
+	bool mNotifyChange;
+	IFilterCondition mCurrentFilter;
+	EventHandler FilterValueChanged;
+	EventHandler Apply;
+	EventHandler Cancel;
+	private IContainer components;
+	private TableLayoutPanel tableLayoutPanel;
+	private ComboBox cbProperties;
+	private Button btnApply;
+	private Button btnCancel;
+	private ComboBox cbExpectedValues;
+	private LinkLabel lnkValue;
+	private Label lblExpressionType;
+
+	public FilterEditorControl() {
+		InitializeComponent();
+		// The display and value members must name properties of FilteredProperty. If a name does
+		// not match, the combo box shows the item's ToString instead.
+		cbProperties.DisplayMember = StringResources.GetString(332919930);
+		cbProperties.ValueMember = StringResources.GetString(332919905);
+		cbExpectedValues.DisplayMember = StringResources.GetString(332920218);
+	}
+
+	/// <summary>
+	/// The list is bound directly as the data source, so the combo box sees the caller's list and
+	/// does not take a copy of it.
+	/// </summary>
+	public FilterEditorControl(List<FilteredProperty> properties) : this() {
+		cbProperties.DataSource = properties;
+	}
+
+	protected override void Dispose(bool disposing) {
+		if (disposing && (components != null)) {
+			components.Dispose();
+		}
+		base.Dispose(disposing);
+	}
+}
+
+internal sealed class ValueRowControl : UserControl {
+	private IContainer components;
+	private Label lblTitle;
+	private NumericInput nudValue;
+
+	public ValueRowControl() {
+		InitializeComponent();
+	}
+
+	protected override void Dispose(bool disposing) {
+		if (disposing && (components != null)) {
+			components.Dispose();
+		}
+		base.Dispose(disposing);
+	}
+
+	private void InitializeComponent() {
+		this.lblTitle = new Label();
+		this.nudValue = new NumericInput();
+		this.SuspendLayout();
+		// 
+		// lblTitle
+		// 
+		this.lblTitle.AutoSize = true;
+		this.lblTitle.Dock = DockStyle.Left;
+		this.lblTitle.Location = new Point(0, 0);
+		this.lblTitle.Name = StringResources.GetString(332920114);
+		this.lblTitle.Size = new Size(38, 13);
+		this.lblTitle.TabIndex = 12;
+		this.lblTitle.Text = StringResources.GetString(332920159);
+		// 
+		// nudValue
+		// 
+		this.nudValue.DecimalPlaces = 2;
+		this.nudValue.Dock = DockStyle.Right;
+		this.nudValue.Increment = new decimal(new int[] { 10, 0, 0, 65536 });
+		this.nudValue.Location = new Point(154, 0);
+		this.nudValue.Maximum = new decimal(new int[] { 300, 0, 0, 0 });
+		this.nudValue.Minimum = new decimal(new int[] { 0, 0, 0, 65536 });
+		this.nudValue.Name = StringResources.GetString(332920147);
+		this.nudValue.Size = new Size(207, 20);
+		this.nudValue.TabIndex = 11;
+		this.nudValue.Text = StringResources.GetString(332920128);
+		this.nudValue.Value = new decimal(new int[] { 0, 0, 0, 65536 });
+		// 
+		// ValueRowControl
+		// 
+		this.AutoScaleDimensions = new SizeF(6F, 13F);
+		this.AutoScaleMode = AutoScaleMode.Font;
+		this.Controls.Add(this.lblTitle);
+		this.Controls.Add(this.nudValue);
+		this.Name = StringResources.GetString(332920181);
+		this.Size = new Size(361, 21);
+		this.ResumeLayout(false);
+		this.PerformLayout();
+	}
+
+	/// <summary>
+	/// These accessors expose the inner controls so callers can set the caption and the range
+	/// without subclassing.
+	/// </summary>
+	public Label GetTitleLabel() {
+		return lblTitle;
+	}
+
+	public NumericInput GetValueSpinner() {
+		return nudValue;
+	}
+}

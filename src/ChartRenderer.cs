@@ -294,9 +294,9 @@ internal sealed class ChartRenderer
 	{
 		// Day/month/two-digit year, as in 05/03/24; the time form adds hours and minutes.
 		if (!hasTime)
-			return String.Format("{0:D2}/{1:D2}/{2:D2}", date.Day, date.Month, String.Format("{0:yyyy}", date.Year).Substring(2, 2));
+			return String.Format("{0:D2}/{1:D2}/{2:D2}", date.Day, date.Month, String.Format("{0:yyyy}", date).Substring(2, 2));
 		else
-			return String.Format("{0:D2}/{1:D2}/{2:D2} {3:D2}:{4:D2}", date.Day, date.Month, String.Format("{0:yyyy}", date.Year).Substring(2, 2), date.Hour, date.Minute);
+			return String.Format("{0:D2}/{1:D2}/{2:D2} {3:D2}:{4:D2}", date.Day, date.Month, String.Format("{0:yyyy}", date).Substring(2, 2), date.Hour, date.Minute);
 	}
 	#endregion
 

@@ -336,11 +336,12 @@ internal sealed class GridPrinter
 
         while ( result && pCurrentRow < pCurrentDataGridView.RowCount )
         {
-            // The index advances even when the row did not fit, so the row that failed is skipped
-            // on the next page rather than reprinted.
+            // The index advances only past a printed row, so a row that did not fit starts the
+            // next page.
             result = PrintRow(ref pCurrentHeight, headerHeight, pCurrentRow, e);
 
-            pCurrentRow++;
+            if (result)
+                pCurrentRow++;
         }
 
         // For some reason the right margin line doesn't show up, added more lines
@@ -350,7 +351,7 @@ internal sealed class GridPrinter
 
         // True means the loop stopped on a row that did not fit; false means every row was
         // printed.
-        return result;
+        return !result;
     }
 
     /// <summary>

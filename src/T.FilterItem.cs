@@ -5,13 +5,14 @@ using System.ComponentModel;
 using System.Drawing;
 using iBloodTracker.Common;
 using iBloodTracker.Controls.Filters;
+using iBloodTracker.Controls.Filters.Editors;
 
 internal sealed partial class FilterEditorControl : UserControl {
 	bool mNotifyChange;
 	IFilterCondition mCurrentFilter;
-	EventHandler FilterValueChanged;
-	EventHandler Apply;
-	EventHandler Cancel;
+	public event EventHandler ConditionChanged;
+	public event EventHandler AddMoreInvoke;
+	public event EventHandler RemoveInvoke;
 	private IContainer components;
 	private TableLayoutPanel tableLayoutPanel;
 	private ComboBox cbProperties;
@@ -36,6 +37,95 @@ internal sealed partial class FilterEditorControl : UserControl {
 	/// </summary>
 	public FilterEditorControl(List<FilteredProperty> properties) : this() {
 		cbProperties.DataSource = properties;
+		mNotifyChange = true;
+	}
+
+	public IFilterCondition GetCondition() {
+		return mCurrentFilter;
+	}
+
+	/// <summary>
+	/// Shows the condition in the controls; filling them raises no ConditionChanged.
+	/// </summary>
+	public void SetDataSource(IFilterCondition condition) {
+		mNotifyChange = false;
+		mCurrentFilter = condition;
+
+		foreach (FilteredProperty property in cbProperties.Items) {
+			if (property.Info == condition.TargetProperty)
+				cbProperties.SelectedItem = property;
+		}
+
+		ShowCondition();
+		mNotifyChange = true;
+	}
+
+	void ShowCondition() {
+		bool notifyChange = mNotifyChange;
+		mNotifyChange = false;
+		cbExpectedValues.DataSource = mCurrentFilter.Operators;
+		cbExpectedValues.SelectedItem = mCurrentFilter.Operator;
+		ShowValue();
+		mNotifyChange = notifyChange;
+	}
+
+	void ShowValue() {
+		string text = Convert.ToString(mCurrentFilter.Value);
+		lnkValue.Text = text.Length == 0 ? "..." : text;
+		lblExpressionType.Text = mCurrentFilter.ValueType.Name;
+	}
+
+	void OnConditionChanged() {
+		if (mNotifyChange && ConditionChanged != null)
+			ConditionChanged(this, EventArgs.Empty);
+	}
+
+	/// <summary>
+	/// Another property starts a new condition, of the kind its PropertyFilterConditionAttribute
+	/// names.
+	/// </summary>
+	void cbProperties_SelectedIndexChanged(object sender, EventArgs e) {
+		FilteredProperty property = cbProperties.SelectedItem as FilteredProperty;
+		if (property == null)
+			return;
+
+		if (mCurrentFilter == null || mCurrentFilter.TargetProperty != property.Info) {
+			PropertyFilterConditionAttribute attribute = (PropertyFilterConditionAttribute)Attribute.GetCustomAttribute(property.Info, typeof(PropertyFilterConditionAttribute));
+			mCurrentFilter = (IFilterCondition)Activator.CreateInstance(attribute.ConditionType);
+			mCurrentFilter.TargetProperty = property.Info;
+		}
+
+		ShowCondition();
+		OnConditionChanged();
+	}
+
+	void cbExpectedValues_SelectedIndexChanged(object sender, EventArgs e) {
+		if (!mNotifyChange)
+			return;
+
+		mCurrentFilter.Operator = (FilterConditionOperator)cbExpectedValues.SelectedItem;
+		ShowValue();
+		OnConditionChanged();
+	}
+
+	void lnkValue_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
+		using (FilterValueEditor editor = new FilterValueEditor(mCurrentFilter.ValueType, Convert.ToString(mCurrentFilter.Value))) {
+			if (editor.ShowDialog(this) == DialogResult.OK) {
+				mCurrentFilter.Value = editor.GetValue();
+				ShowValue();
+				OnConditionChanged();
+			}
+		}
+	}
+
+	void btnApply_Click(object sender, EventArgs e) {
+		if (AddMoreInvoke != null)
+			AddMoreInvoke(this, EventArgs.Empty);
+	}
+
+	void btnCancel_Click(object sender, EventArgs e) {
+		if (RemoveInvoke != null)
+			RemoveInvoke(this, EventArgs.Empty);
 	}
 
 	protected override void Dispose(bool disposing) {

@@ -213,7 +213,7 @@ sealed class RecordStore {
 				mCurrentTags.Remove(tag);
 				tagUsage.Remove(tag);
 			} else {
-				if (val == 1) {
+				if (val == 1 && up) {
 					mCurrentTags.Add(tag);
 				}
 				tagUsage[tag] = val;
@@ -222,9 +222,9 @@ sealed class RecordStore {
 	}
 
 	int insertIntoSorting(BindingList<Record> records, Record item, bool generateEvents) {
-		// Without a valid licence, inserting fails once the full record list holds 6 or more
-		// records. The check runs for the visible list too, since that list uses the same method.
-		if (!LicenseValidator.GetInstance().HasValidLicense() && mAllRecords.Count >= 6)
+		// Without a valid licence, inserting into the full record list fails once it holds 6 or
+		// more records. Copies into the visible list are not limited.
+		if (records == mAllRecords && !LicenseValidator.GetInstance().HasValidLicense() && mAllRecords.Count >= 6)
 			throw new RecordLimitException();
 
 		int mid = 0;
@@ -308,8 +308,9 @@ sealed class RecordStore {
 	}
 
 	/// <summary>
-	/// The file is expected to hold Records/Record and Filters/Filter at the document level. The
-	/// XmlResolver is null, so external entities and DTDs are not fetched.
+	/// The file is expected to hold Record, Filter and CurrentFilter elements inside Records, as
+	/// SaveToFile writes them. The XmlResolver is null, so external entities and DTDs are not
+	/// fetched.
 	/// </summary>
 	public void LoadFromFile(string filename) {
 		ClearRecords();
@@ -329,7 +330,7 @@ sealed class RecordStore {
 		RecordsFilter customFilter;
 		XmlNode curNode;
 		IDataFilter<Record> selectedFilter = null;
-		foreach (XmlNode filter in xmlDocument.SelectNodes("Filters/Filter")) {
+		foreach (XmlNode filter in xmlDocument.SelectNodes("Records/Filter")) {
 			customFilter = new RecordsFilter(false);
 			customFilter.LoadFromXML(filter);
 
@@ -344,7 +345,7 @@ sealed class RecordStore {
 
 		// The name is used only when no loaded filter was marked current, so it can select one of
 		// the default system filters.
-		XmlNode currentFilter = xmlDocument.SelectSingleNode("CurrentFilter");
+		XmlNode currentFilter = xmlDocument.SelectSingleNode("Records/CurrentFilter");
 		if (currentFilter != null) {
 			XmlNode attr = currentFilter.Attributes["name"];
 			if (selectedFilter == null && attr != null) {

@@ -17,6 +17,10 @@ public partial class SectionControl: UserControl, ISectionItem {
 		InitializeComponent();
 	}
 
+	public void SetOwner(IViewHost owner) {
+		mParent = owner;
+	}
+
 	protected override void Dispose(bool disposing) {
 		if (disposing && (components != null)) {
 			components.Dispose();

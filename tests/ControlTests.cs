@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using iBloodTracker.Common;
 using iBloodTracker.Controls.Filters;
@@ -6,7 +7,8 @@ using Xunit;
 using Record = iBloodTracker.Common.Record;
 
 /// <summary>
-/// The controls the jobs rest on: condition rows, the conditions panel and the number input.
+/// The controls the jobs rest on: condition rows, the conditions panel, the number input and the
+/// chart's labels.
 /// </summary>
 public class ControlTests {
 	[Fact]
@@ -67,6 +69,15 @@ public class ControlTests {
 			input.Value = 72;
 			Assert.Equal(72, input.Value);
 		}
+	}
+
+	[Fact]
+	public void ChartLabels_ShowDayMonthAndTwoDigitYear() {
+		MethodInfo format = typeof(ChartRenderer).GetMethod("GetFormattedDate", BindingFlags.NonPublic | BindingFlags.Instance);
+		DateTime date = new DateTime(2024, 3, 5, 14, 7, 0);
+
+		Assert.Equal("05/03/24", format.Invoke(new ChartRenderer(), new object[] { date, false }));
+		Assert.Equal("05/03/24 14:07", format.Invoke(new ChartRenderer(), new object[] { date, true }));
 	}
 
 	[Fact]

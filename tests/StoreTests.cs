@@ -62,6 +62,19 @@ public class StoreTests {
 	}
 
 	[Fact]
+	public void LoadFromFile_RestoresACurrentSystemFilterByName() {
+		RecordStore store = TestSupport.NewUnlicensedStore();
+		store.SetActiveFilter(store.GetFilters()[2]);
+		string file = System.IO.Path.Combine(TestSupport.NewTempFolder(), "diary.xml");
+		store.SaveToFile(file);
+
+		RecordStore loaded = TestSupport.NewUnlicensedStore();
+		loaded.LoadFromFile(file);
+
+		Assert.Same(loaded.GetFilters()[2], loaded.GetActiveFilter());
+	}
+
+	[Fact]
 	public void ReflectionHelper_ListsFilterableAndMappableProperties() {
 		Assert.Equal(
 			new[] { "Date", "Time", "Systolic", "Diastolic", "Pulse", "Weight", "Custom1", "Custom2", "Custom3", "Notes", "Tags" },

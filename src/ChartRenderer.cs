@@ -481,9 +481,8 @@ internal sealed class ChartRenderer
 	{
 		rowsHeights = 0;
 
-		// Integer division drops a partial last column, so captions past the full columns add no
-		// width.
-		int legendHeight = m_DataSeries.Count / legendDivision;
+		// Rounded up, so a partial last column gets the width of its captions too.
+		int legendHeight = (m_DataSeries.Count + legendDivision - 1) / legendDivision;
 		float[] rowH = new float[legendHeight];
 
 		IEnumerator<Series> lbl = m_DataSeries.Values.GetEnumerator();

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using iBloodTracker.Common;
@@ -78,6 +79,31 @@ public class ControlTests {
 
 		Assert.Equal("05/03/24", format.Invoke(new ChartRenderer(), new object[] { date, false }));
 		Assert.Equal("05/03/24 14:07", format.Invoke(new ChartRenderer(), new object[] { date, true }));
+	}
+
+	[Fact]
+	public void ChartLegend_DrawsAPartialLastColumnInsideTheChart() {
+		using (Bitmap bitmap = new Bitmap(600, 400))
+		using (Graphics graphics = Graphics.FromImage(bitmap))
+		using (Font font = new Font(FontFamily.GenericSansSerif, 9)) {
+			ChartRenderer chart = new ChartRenderer();
+			chart.Canvas(graphics);
+			chart.Font(font);
+			chart.Size(bitmap.Size);
+			chart.Margin(10);
+			chart.ShowLegend(true);
+			chart.AddSeries("Systolic", Color.Red);
+			chart.AddSeries("Diastolic", Color.Blue);
+			chart.AddSeries("Pulse", Color.Lime);
+			chart.DrawSeries(false);
+
+			int right = -1;
+			for (int x = 0; x < bitmap.Width; x++)
+				for (int y = 0; y < bitmap.Height; y++)
+					if (bitmap.GetPixel(x, y).ToArgb() == Color.Lime.ToArgb())
+						right = x;
+			Assert.InRange(right, 0, bitmap.Width - 1 - 10);
+		}
 	}
 
 	[Fact]

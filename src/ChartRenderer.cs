@@ -101,7 +101,9 @@ internal sealed class ChartRenderer
 	public void FillColor(Color e)
 	{
         m_BackColor = e;
-		// Pens and brushes are created again on each setter call and are never disposed.
+		// Pens and brushes are created again on each setter call; the previous one is disposed.
+		if (m_BackBrush != null)
+			m_BackBrush.Dispose();
 		m_BackBrush = new SolidBrush(m_BackColor);
 	}
 
@@ -123,6 +125,8 @@ internal sealed class ChartRenderer
 	public void AxisColor(Color e)
 	{
 		m_AxesColor = e;
+		if (m_AxesPen != null)
+			m_AxesPen.Dispose();
 		m_AxesPen = new Pen(m_AxesColor);
 	}
 
@@ -134,6 +138,8 @@ internal sealed class ChartRenderer
 	public void GridColor(Color e)
 	{
 		m_GridColor = e;
+		if (m_GridPen != null)
+			m_GridPen.Dispose();
 		m_GridPen = new Pen(m_GridColor);
 	}
 
@@ -319,12 +325,15 @@ internal sealed class ChartRenderer
 	{
 		List<long> liTicks = new List<long>();
 
+		// A length of two labels or less leaves no room for ticks; the offsets and the step below
+		// would divide by zero or turn negative.
+		if (nLength <= 2 * nMinInterval)
+			return liTicks;
 
 		long nStartWithOffset = nStart + nOffset * nMinInterval / nLength;
 		long nEndWithOffset = nEnd - nOffset * nMinInterval / nLength;
 
-		// The step spans two label widths' worth of the value range; nLength must be above
-		// 2*nMinInterval or this divides by zero or turns negative.
+		// The step spans two label widths' worth of the value range.
 		long nRange = (nEndWithOffset - nStartWithOffset) * 2 * nMinInterval / (nLength - 2 * nMinInterval);
 
 
@@ -453,7 +462,13 @@ internal sealed class ChartRenderer
 						m_Graphics.FillEllipse(pointBrush, pnt.X - m_PointRadius, pnt.Y - m_PointRadius, 2 * m_PointRadius, 2 * m_PointRadius);
 				}
 			}
+
+			dsPen.Dispose();
+			pointBrush.Dispose();
 		}
+
+		newClip.Dispose();
+		oldClip.Dispose();
 
 		if (!bHasAnyData)
 			DrawEmptyMessage();
@@ -465,10 +480,11 @@ internal sealed class ChartRenderer
 
 	public void DrawEmptyMessage()
 	{
-		// The position is relative to the graph area's size, not its offset.
-		DrawText("No Data in Current Range", m_GraphArea.Width / 2, m_GraphArea.Height / 2,
-			new Font(m_NormalFont.FontFamily, 25, FontStyle.Bold), m_LabelColor,
-			TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+		// Centred in the graph area.
+		using (Font font = new Font(m_NormalFont.FontFamily, 25, FontStyle.Bold))
+			DrawText("No Data in Current Range", m_GraphArea.Left + m_GraphArea.Width / 2, m_GraphArea.Top + m_GraphArea.Height / 2,
+				font, m_LabelColor,
+				TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
 	}
 
 	#region Legend
@@ -511,8 +527,9 @@ internal sealed class ChartRenderer
 		float legendScale = 0;
 		float[] rowH = null;
 
-		// Halves the sample line length until the columns fit or it drops below eight point radii.
-		while (legendScale < 1 && labelDistance >= m_PointRadius * 8)
+		// Measures the columns at least once, then halves the sample line length until they fit or
+		// it drops below eight point radii.
+		while (rowH == null || legendScale < 1 && labelDistance >= m_PointRadius * 8)
 		{
 			float sumRowH;
 			rowH = GetTwoDimentionalSameDivisionSizes(legendHeight, labelDistance, out sumRowH);
@@ -554,10 +571,13 @@ internal sealed class ChartRenderer
 				var pb = new SolidBrush(ds.GetColor());
 				m_Graphics.FillEllipse(pb, x1 - r, y - r, 2 * r, 2 * r);
 				m_Graphics.FillEllipse(pb, x2 - r, y - r, 2 * r, 2 * r);
+				pb.Dispose();
 			}
+			p.Dispose();
 
 			var lbl = m_Graphics.MeasureString(ds.GetCaption(), m_NormalFont);
-			m_Graphics.DrawString(ds.GetCaption(), m_NormalFont, new SolidBrush(m_LabelColor), x2 + 6, y - lbl.Height * 0.5f);
+			using (Brush labelBrush = new SolidBrush(m_LabelColor))
+				m_Graphics.DrawString(ds.GetCaption(), m_NormalFont, labelBrush, x2 + 6, y - lbl.Height * 0.5f);
 
 			legendRows++;
 
@@ -591,16 +611,18 @@ internal sealed class ChartRenderer
 		strFormat.Alignment = StringAlignment.Center;
 		strFormat.LineAlignment = StringAlignment.Center;
 
-		m_Graphics.DrawString(str, f, new SolidBrush(m_LabelColor), r, strFormat);
+		using (Brush brush = new SolidBrush(m_LabelColor))
+			m_Graphics.DrawString(str, f, brush, r, strFormat);
+		strFormat.Dispose();
+		f.Dispose();
 	}
 
 	#endregion
 
 	void DrawText(String text, int x, int y, Font font, Color color, TextFormatFlags flags)
 	{
-		// Measured with the normal font even when another is passed, so the large empty-data text
-		// is offset by the normal text size.
-		Size proposedSize = TextRenderer.MeasureText(m_Graphics, text, m_NormalFont);
+		// Measured in the font it is drawn in.
+		Size proposedSize = TextRenderer.MeasureText(m_Graphics, text, font);
 
 		if ((flags & TextFormatFlags.Right) == TextFormatFlags.Right)
 			x -= proposedSize.Width;
@@ -612,7 +634,8 @@ internal sealed class ChartRenderer
 		if ((flags & TextFormatFlags.VerticalCenter) == TextFormatFlags.VerticalCenter)
 			y -= proposedSize.Height / 2;
 
-		m_Graphics.DrawString(text, font, new SolidBrush(color), x, y);
+		using (Brush brush = new SolidBrush(color))
+			m_Graphics.DrawString(text, font, brush, x, y);
 	}
 	#endregion
 

@@ -32,11 +32,6 @@ internal sealed class ReportSection : SectionControl {
 	protected override void OnPaint(PaintEventArgs e) {
 		base.OnPaint(e);
 
-		// ChartRenderer's tick lists need an area wider and taller than twice its labels.
-		Size label = TextRenderer.MeasureText(e.Graphics, "00/00/00 00:00", Font);
-		if (ClientSize.Width <= 2 * label.Width + 1 || ClientSize.Height <= 2 * label.Height + 1)
-			return;
-
 		SettingsHolder settings = SettingsHolder.Instance;
 		BindingList<Record> records = Singleton<RecordStore>.GetInstance().GetVisibleRecords();
 		ChartRenderer chart = new ChartRenderer();

@@ -103,6 +103,10 @@ public class ControlTests {
 					if (bitmap.GetPixel(x, y).ToArgb() == Color.Lime.ToArgb())
 						right = x;
 			Assert.InRange(right, 0, bitmap.Width - 1 - 10);
+
+			// Points wider than the sample line leave it as it is.
+			chart.PointRadius(6);
+			chart.DrawSeries(false);
 		}
 	}
 

@@ -142,6 +142,10 @@ public class JobTests {
 			Assert.True(CountPixels(bitmap, SettingsHolder.Instance.SystolicColor) > 50);
 			Assert.True(CountPixels(bitmap, SettingsHolder.Instance.DiastolicColor) > 50);
 			Assert.Equal(0, CountPixels(bitmap, SettingsHolder.Instance.PulseColor));
+
+			// A section too narrow for its labels is drawn without them.
+			section.Size = new Size(1, 400);
+			section.DrawToBitmap(bitmap, new Rectangle(Point.Empty, section.Size));
 		}
 	}
 

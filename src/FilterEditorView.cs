@@ -46,6 +46,10 @@ internal sealed partial class FilterEditorView : UserControl {
             components.Dispose();
         }
 
+        if (disposing) {
+            SettingsHolder.Instance.Changed -= new EventHandler(settings_Changed);
+        }
+
         base.Dispose(disposing);
     }
 

@@ -36,6 +36,8 @@ internal sealed class GridPrinter
     {
         pCurrentDataGridView = value;
 
+        if (pForeColorBrush != null) pForeColorBrush.Dispose();
+        if (pBackColorBrush != null) pBackColorBrush.Dispose();
         pForeColorBrush = new SolidBrush(pCurrentDataGridView.DefaultCellStyle.ForeColor);
         pBackColorBrush = new SolidBrush(pCurrentDataGridView.DefaultCellStyle.BackColor);
     }
@@ -233,8 +235,10 @@ internal sealed class GridPrinter
             DataGridViewCellStyle dgvcs = dgvc.HeaderCell.InheritedStyle;
             string val = pCurrentDataGridView.Columns[column].HeaderText;
 
-            g.FillRectangle(new SolidBrush(dgvcs.BackColor), area);
-            g.DrawString(val, pPrintFont, new SolidBrush(dgvcs.ForeColor), areaWithInset);
+            using (Brush backBrush = new SolidBrush(dgvcs.BackColor))
+                g.FillRectangle(backBrush, area);
+            using (Brush foreBrush = new SolidBrush(dgvcs.ForeColor))
+                g.DrawString(val, pPrintFont, foreBrush, areaWithInset);
         }
         else
         {
@@ -244,8 +248,10 @@ internal sealed class GridPrinter
             // cached default brushes from SetGrid.
             if (dgvr.HasStyle || Grid().Rows[row].HasDefaultCellStyle)
             {
-                g.FillRectangle(new SolidBrush(dgvr.InheritedStyle.BackColor), area);
-                g.DrawString(dgvr.FormattedValue.ToString(), pPrintFont, new SolidBrush(dgvr.InheritedStyle.ForeColor), areaWithInset);
+                using (Brush backBrush = new SolidBrush(dgvr.InheritedStyle.BackColor))
+                    g.FillRectangle(backBrush, area);
+                using (Brush foreBrush = new SolidBrush(dgvr.InheritedStyle.ForeColor))
+                    g.DrawString(dgvr.FormattedValue.ToString(), pPrintFont, foreBrush, areaWithInset);
             }
             else
             {
@@ -375,6 +381,8 @@ internal sealed class GridPrinter
         stringFormat.SetMeasurableCharacterRanges(characterRanges);
         regions = graphics.MeasureCharacterRanges(text, font, boundingRect, stringFormat);
         boundingRect = regions[0].GetBounds(graphics);
+        regions[0].Dispose();
+        stringFormat.Dispose();
 
         return boundingRect.Right;
     }

@@ -40,6 +40,7 @@ internal sealed class RecordEditForm : Form
     Label errorLabel;
     Panel topContainer;
     TableLayoutPanel container;
+    bool recordShown;
 
     public RecordEditForm()
     {
@@ -76,6 +77,7 @@ internal sealed class RecordEditForm : Form
         custom1Property.GetValueSpinner().Value = (decimal)record.Custom1;
         custom2Property.GetValueSpinner().Value = (decimal)record.Custom2;
         custom3Property.GetValueSpinner().Value = (decimal)record.Custom3;
+        recordShown = true;
     }
 
     public void ApplyCaptions(bool isNew)
@@ -153,7 +155,8 @@ internal sealed class RecordEditForm : Form
         foreach (Control control in customPropsPanel.Controls)
         {
             ValueRowControl row = control as ValueRowControl;
-            if (row != null)
+            // The saved values fill a new record's rows; a shown record keeps its own.
+            if (row != null && !recordShown)
             {
                 row.GetValueSpinner().Value = SettingsHolder.Instance.KeyedMap.Get<int>(StringResources.GetString(332916856) + row.Name, -1);
             }

@@ -250,9 +250,9 @@ sealed class RecordStore {
 			}
 		}
 
-		//check last date if last insert
+		//a record with an equal date goes after it
 		if (mid < records.Count && records[mid].Date == item.Date)
-			return mid;
+			mid += 1;
 
 		//if it's last possittion, add to the end of the collection
 		if (mid < records.Count && records[mid].Date < item.Date)

@@ -41,8 +41,9 @@ public class JobTests {
 		Assert.Throws<RecordLimitException>(() => store.AddRecord(TestSupport.NewRecord(7, 150)));
 		Assert.Equal(6, store.GetRecords().Count);
 
+		// A record whose date another record holds goes after it.
 		Record old = store.GetRecords()[0];
-		store.ReplaceRecordItem(old, TestSupport.NewRecord(9, 160));
+		store.ReplaceRecordItem(old, TestSupport.NewRecord(6, 160));
 		Assert.Equal(new[] { 122, 123, 124, 125, 126, 160 }, store.GetVisibleRecords().Select(r => r.Systolic));
 
 		store.RemoveRecord(store.GetRecords()[5]);

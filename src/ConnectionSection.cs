@@ -36,8 +36,12 @@ internal sealed partial class ConnectionSection : SectionControl {
 
 	void store_FiltersChanged(object sender, EventArgs e) {
 		RecordStore store = Singleton<RecordStore>.GetInstance();
-		cbFilter.DataSource = store.GetMainFilters();
-		cbFilter.SelectedItem = store.GetActiveFilter();
+		FiltersCollection filters = store.GetMainFilters();
+		cbFilter.DataSource = filters;
+		// The store starts with an EmptyFilter of its own, which the list's first filter, the
+		// EmptyFilter of AddDefaultFilters, stands for.
+		IDataFilter<Record> active = store.GetActiveFilter();
+		cbFilter.SelectedItem = active is EmptyFilter ? filters[0] : active;
 	}
 
 	/// <summary>

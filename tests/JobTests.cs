@@ -27,6 +27,7 @@ public class JobTests {
 			Assert.Equal("Blood pressure diary", form.Text);
 			foreach (TabPage page in tabs.TabPages)
 				Assert.Same(form, TestSupport.Field<IViewHost>(page.Controls[0], "mParent"));
+			Assert.Equal("---", TestSupport.Field<ComboBox>(tabs.TabPages[0].Controls[0], "cbFilter").Text);
 		}
 	}
 

@@ -48,8 +48,8 @@ internal sealed class ChartRenderer
 
 	int m_LegendTextHeight;
 	int m_YLabelHeight;
-	int m_XLabelWidth;
-	int m_YLabelWidth;
+	int m_DateLabelWidth;
+	int m_DateTimeLabelWidth;
 
 	#endregion
 
@@ -290,8 +290,8 @@ internal sealed class ChartRenderer
 			// "Gg" is measured so the height includes both ascender and descender.
 			m_YLabelHeight = TextRenderer.MeasureText(m_Graphics, "Gg", m_NormalFont).Height;
 
-			m_XLabelWidth = TextRenderer.MeasureText(m_Graphics, GetFormattedDate(DateTime.Now, false), m_NormalFont).Width;
-			m_YLabelWidth = TextRenderer.MeasureText(m_Graphics, GetFormattedDate(DateTime.Now, true), m_NormalFont).Width;
+			m_DateLabelWidth = TextRenderer.MeasureText(m_Graphics, GetFormattedDate(DateTime.Now, false), m_NormalFont).Width;
+			m_DateTimeLabelWidth = TextRenderer.MeasureText(m_Graphics, GetFormattedDate(DateTime.Now, true), m_NormalFont).Width;
 		}
 	}
 
@@ -361,14 +361,14 @@ internal sealed class ChartRenderer
 
 	public void DrawAxes()
 	{
-		DrawLabelsYAxes();
 		DrawLabelsXAxes();
+		DrawLabelsYAxes();
 	}
 
 	/// <summary>
-	/// Despite its name this draws the time axis labels and vertical grid lines.
+	/// Draws the time axis labels and vertical grid lines.
 	/// </summary>
-	void DrawLabelsYAxes()
+	void DrawLabelsXAxes()
 	{
 		bool hasTimeInDate = true;
 
@@ -383,10 +383,10 @@ internal sealed class ChartRenderer
 		// Ranges of three days or less are marked with times of day; longer ranges are marked only
 		// on whole days.
 		if (interval.TotalDays <= 3)
-			liXTicks = GetTickList(xRange, m_DataRangeStart.Ticks, m_DataRangeEnd.Ticks, m_ChartArea.Width, m_YLabelWidth, 0);
+			liXTicks = GetTickList(xRange, m_DataRangeStart.Ticks, m_DataRangeEnd.Ticks, m_ChartArea.Width, m_DateTimeLabelWidth, 0);
 		else
 		{
-			liXTicks = GetTickList(xRange, m_DataRangeStart.Ticks, m_DataRangeEnd.Ticks, m_ChartArea.Width, m_YLabelWidth, TimeSpan.FromDays(1).Ticks);
+			liXTicks = GetTickList(xRange, m_DataRangeStart.Ticks, m_DataRangeEnd.Ticks, m_ChartArea.Width, m_DateTimeLabelWidth, TimeSpan.FromDays(1).Ticks);
 			hasTimeInDate = false;
 		}
 
@@ -403,18 +403,17 @@ internal sealed class ChartRenderer
 
 
 	/// <summary>
-	/// Despite its name this draws the value axis labels and horizontal grid lines, with the step a
-	/// multiple of 10.
+	/// Draws the value axis labels and horizontal grid lines, with the step a multiple of 10.
 	/// </summary>
-	void DrawLabelsXAxes()
+	void DrawLabelsYAxes()
 	{
 
 		//основываясь на вертикальном размере графика и вычисленном межтиковом растоянии
-		long start = (long)(m_YMax - m_YMin);
+		long yRange = (long)(m_YMax - m_YMin);
 
         // A zero min/max span leaves the step at 10 but the position division below divides by
         // zero.
-        List<long> liYTicks = GetTickList(start, (long)m_YMin, (long)m_YMax, m_ChartArea.Height, m_YLabelHeight, 10);
+        List<long> liYTicks = GetTickList(yRange, (long)m_YMin, (long)m_YMax, m_ChartArea.Height, m_YLabelHeight, 10);
 
 		foreach (long ticks in liYTicks)
 		{
@@ -490,51 +489,51 @@ internal sealed class ChartRenderer
 	#region Legend
 
 	/// <summary>
-	/// legendDivision is the number of rows per column; each column width is its widest caption
-	/// plus the sample line and a 6 pixel gap.
+	/// Each column holds rowsPerColumn entries; its width is its widest caption plus the sample
+	/// line and a 6 pixel gap.
 	/// </summary>
-	float[] GetTwoDimentionalSameDivisionSizes(int legendDivision, int labelDistance, out float rowsHeights)
+	float[] GetLegendColumnWidths(int rowsPerColumn, int labelDistance, out float totalWidth)
 	{
-		rowsHeights = 0;
+		totalWidth = 0;
 
 		// Rounded up, so a partial last column gets the width of its captions too.
-		int legendHeight = (m_DataSeries.Count + legendDivision - 1) / legendDivision;
-		float[] rowH = new float[legendHeight];
+		int columnCount = (m_DataSeries.Count + rowsPerColumn - 1) / rowsPerColumn;
+		float[] columnWidths = new float[columnCount];
 
-		IEnumerator<Series> lbl = m_DataSeries.Values.GetEnumerator();
-		for (int h = 0; h < legendHeight; h++)
+		IEnumerator<Series> series = m_DataSeries.Values.GetEnumerator();
+		for (int column = 0; column < columnCount; column++)
 		{
-			for (int w = 0; w < legendDivision && lbl.MoveNext(); w++)
-				rowH[h] = Math.Max(rowH[h], m_Graphics.MeasureString(lbl.Current.GetCaption(), m_NormalFont).Width + labelDistance + 6);
+			for (int row = 0; row < rowsPerColumn && series.MoveNext(); row++)
+				columnWidths[column] = Math.Max(columnWidths[column], m_Graphics.MeasureString(series.Current.GetCaption(), m_NormalFont).Width + labelDistance + 6);
 
-			rowsHeights += rowH[h];
+			totalWidth += columnWidths[column];
 		}
 
-		return rowH;
+		return columnWidths;
 	}
 
 
 	void DrawLegend()
 	{
 		// Number of legend rows that fit at 1.5 label heights each, rounded to nearest.
-		int legendHeight = (int)(m_LegendArea.Height / (1.5 * m_YLabelHeight) + 0.5);
+		int rowsPerColumn = (int)(m_LegendArea.Height / (1.5 * m_YLabelHeight) + 0.5);
 
-		if (legendHeight <= 0)
+		if (rowsPerColumn <= 0)
 			return;
 
 		int labelDistance = m_GridSpacing;
 
 		float legendScale = 0;
-		float[] rowH = null;
+		float[] columnWidths = null;
 
 		// Measures the columns at least once, then halves the sample line length until they fit or
 		// it drops below eight point radii.
-		while (rowH == null || legendScale < 1 && labelDistance >= m_PointRadius * 8)
+		while (columnWidths == null || legendScale < 1 && labelDistance >= m_PointRadius * 8)
 		{
-			float sumRowH;
-			rowH = GetTwoDimentionalSameDivisionSizes(legendHeight, labelDistance, out sumRowH);
+			float totalWidth;
+			columnWidths = GetLegendColumnWidths(rowsPerColumn, labelDistance, out totalWidth);
 
-			legendScale = m_LegendArea.Width / sumRowH;
+			legendScale = m_LegendArea.Width / totalWidth;
 
 			if (legendScale < 1)
 				labelDistance /= 2;
@@ -543,18 +542,18 @@ internal sealed class ChartRenderer
 		// Columns are scaled to the legend width, both narrowing them when still too wide and
 		// widening them when legendScale is above 1.
 		if (1 != legendScale)
-			for (int i = 0; i < rowH.Length; i++)
-				rowH[i] *= legendScale;
+			for (int i = 0; i < columnWidths.Length; i++)
+				columnWidths[i] *= legendScale;
 
-		int legendRows = 0;
+		int row = 0;
 
 
-		float y_step = (float)m_LegendArea.Height/(float) legendHeight;
+		float y_step = (float)m_LegendArea.Height/rowsPerColumn;
 
 		float x_base = m_LegendArea.X;
 		float y_base = m_LegendArea.Y;
 
-		int rhi = 0;
+		int column = 0;
 		foreach (Series ds in m_DataSeries.Values)
 		{
 			Pen p = new Pen(ds.GetColor(), 2);
@@ -565,7 +564,7 @@ internal sealed class ChartRenderer
 			
 			m_Graphics.DrawLine(p, x1, y, x2, y);
 			
-			float r=(float)m_PointRadius*2;
+			float r=m_PointRadius*2;
 			if (m_PointRadius > 1)
 			{
 				var pb = new SolidBrush(ds.GetColor());
@@ -579,15 +578,15 @@ internal sealed class ChartRenderer
 			using (Brush labelBrush = new SolidBrush(m_LabelColor))
 				m_Graphics.DrawString(ds.GetCaption(), m_NormalFont, labelBrush, x2 + 6, y - lbl.Height * 0.5f);
 
-			legendRows++;
+			row++;
 
 			// After filling a column, return to the top and move right by that column's width.
-			if (legendRows >= legendHeight)
+			if (row >= rowsPerColumn)
 			{
-				legendRows -= legendHeight;
+				row -= rowsPerColumn;
 
 				y_base = m_LegendArea.Top;
-				x_base += rowH[rhi++];
+				x_base += columnWidths[column++];
 			}
 			else
 				y_base += y_step;

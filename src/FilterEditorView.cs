@@ -104,11 +104,11 @@ internal sealed partial class FilterEditorView : UserControl {
     }
 
     /// <summary>
-    /// After a cell edit the store is flagged for refresh so changes to a filter's name or flags
-    /// reach its consumers.
+    /// After a cell edit the store's data is flagged as changed, so changes to a filter's name or
+    /// flags reach its listeners.
     /// </summary>
     private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e) {
-        Singleton<RecordStore>.GetInstance().SetRefreshing(true);
+        Singleton<RecordStore>.GetInstance().SetDataChanged(true);
     }
 
     /// <summary>

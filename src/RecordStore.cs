@@ -52,7 +52,7 @@ sealed class RecordChangedEventArgs : EventArgs {
 [System.Reflection.DefaultMember("Item")]
 sealed class RecordStore {
 	bool mDataChanged;
-	string mCurrentCap = String.Empty;
+	string mSearchText = String.Empty;
 	/// <summary>
 	/// Starts as EmptyFilter, so until another filter is set the visible list mirrors every record.
 	/// </summary>
@@ -68,9 +68,9 @@ sealed class RecordStore {
 	/// </summary>
 	Dictionary<string, int> tagUsage = new Dictionary<string, int>();
 
-	EventHandler Changed;
+	EventHandler SearchTextChanged;
 	EventHandler DataChanged;
-	EventHandler CurrentRecordsChanged;
+	EventHandler FiltersChanged;
 
 	RecordChangedHandler RecordsChanged;
 
@@ -79,11 +79,11 @@ sealed class RecordStore {
 	}
 
 	public string GetSearchText() {
-		return mCurrentCap;
+		return mSearchText;
 	}
 
 	public void SetSearchText(string value) {
-		mCurrentCap = value; if (Changed != null) Changed(this, EventArgs.Empty);
+		mSearchText = value; if (SearchTextChanged != null) SearchTextChanged(this, EventArgs.Empty);
 	}
 
 	public Record GetVisibleRecord(int index) {
@@ -123,11 +123,11 @@ sealed class RecordStore {
 		return mCurrentTags;
 	}
 
-	public bool IsRefreshing() {
+	public bool IsDataChanged() {
 		return mDataChanged;
 	}
 
-	internal void SetRefreshing(bool value) {
+	internal void SetDataChanged(bool value) {
 		mDataChanged = value; if (DataChanged != null) DataChanged(this, EventArgs.Empty);
 	}
 
@@ -151,12 +151,12 @@ sealed class RecordStore {
 
 	[MethodImplAttribute(MethodImplOptions.Synchronized)]
 	public void AddSearchTextChangedListener(EventHandler eventHandler) {
-		Changed += eventHandler;
+		SearchTextChanged += eventHandler;
 	}
 
 	[MethodImplAttribute(MethodImplOptions.Synchronized)]
 	public void RemoveSearchTextChangedListener(EventHandler eventHandler) {
-		Changed -= eventHandler;
+		SearchTextChanged -= eventHandler;
 	}
 
 	[MethodImplAttribute(MethodImplOptions.Synchronized)]
@@ -171,12 +171,12 @@ sealed class RecordStore {
 
 	[MethodImplAttribute(MethodImplOptions.Synchronized)]
 	public void AddFiltersChangedListener(EventHandler eventHandler) {
-		CurrentRecordsChanged += eventHandler;
+		FiltersChanged += eventHandler;
 	}
 
 	[MethodImplAttribute(MethodImplOptions.Synchronized)]
 	public void RemoveFiltersChangedListener(EventHandler eventHandler) {
-		CurrentRecordsChanged -= eventHandler;
+		FiltersChanged -= eventHandler;
 	}
 
 	/// <summary>
@@ -194,14 +194,14 @@ sealed class RecordStore {
 		tagUsage.Clear();
 
 		foreach (Record rec in mAllRecords)
-			insert(rec, true);
+			countTags(rec, true);
 	}
 
 	/// <summary>
 	/// up = true counts each tag of the record once more, and false counts it once less. A tag is
 	/// added at its first use and dropped when its count returns to zero.
 	/// </summary>
-	void insert(Record item, bool up) {
+	void countTags(Record item, bool up) {
 		int val;
 
 		foreach (string tag in item.Tags) {
@@ -366,7 +366,7 @@ sealed class RecordStore {
 
 		OnRecordsChanged(this, new RecordChangedEventArgs(-1, RecordChangeKind.Cleared, null));
 		OnFiltersChanged(this, EventArgs.Empty);
-		SetRefreshing(false);
+		SetDataChanged(false);
 	}
 
 	public void ImportFromTable(System.Data.DataTable table, List<PropertyChain> props) {
@@ -465,7 +465,7 @@ sealed class RecordStore {
 		// Filters and CurrentFilter are written inside the Records element.
 		xmlDocument.AppendChild(records);
 		xmlDocument.Save(filename);
-		SetRefreshing(false);
+		SetDataChanged(false);
 	}
 
 	protected void OnRecordsChanged(object sender, RecordChangedEventArgs e) {
@@ -474,22 +474,22 @@ sealed class RecordStore {
 				// The record is read back by index, so the index in the event must already point
 				// to it in mAllRecords.
 				Record added = mAllRecords[e.GetIndex()];
-				insert(added, true);
+				countTags(added, true);
 				if (mCurrentFilter.FilterValue(added))
 					insertIntoSorting(mCurrentRecords, added, false);
 				break;
 			case RecordChangeKind.Modified:
-				// At this point mAllRecords[index] holds the new record, despite the local name.
-				// Its tags are counted and the old record's tags are released.
-				Record oldRecord = mAllRecords[e.GetIndex()];
-				insert(e.GetRecord(), false);
-				insert(oldRecord, true);
+				// At this point mAllRecords[index] holds the new record. Its tags are counted and the
+				// old record's tags are released.
+				Record newRecord = mAllRecords[e.GetIndex()];
+				countTags(e.GetRecord(), false);
+				countTags(newRecord, true);
 				mCurrentRecords.Remove(e.GetRecord());
-				if (mCurrentFilter.FilterValue(oldRecord))
-					insertIntoSorting(mCurrentRecords, oldRecord, false);
+				if (mCurrentFilter.FilterValue(newRecord))
+					insertIntoSorting(mCurrentRecords, newRecord, false);
 				break;
 			case RecordChangeKind.Removed:
-				insert(e.GetRecord(), false);
+				countTags(e.GetRecord(), false);
 				mCurrentRecords.Remove(e.GetRecord());
 				break;
 			default:
@@ -500,7 +500,7 @@ sealed class RecordStore {
 				break;
 		}
 
-		SetRefreshing(true);
+		SetDataChanged(true);
 
 		if (RecordsChanged != null)
 			RecordsChanged(sender, e);
@@ -511,13 +511,13 @@ sealed class RecordStore {
 	}
 
 	protected void OnFiltersChanged(object sender, EventArgs e) {
-		if (CurrentRecordsChanged != null)
-			CurrentRecordsChanged(this, e);
+		if (FiltersChanged != null)
+			FiltersChanged(this, e);
 
 		if (sender == mCurrentFilter)
 			NotifyReset(sender, e);
 
-		SetRefreshing(true);
+		SetDataChanged(true);
 	}
 
 	public void CopyFilteredRecords(IDataFilter<Record> filter, IList<Record> records) {
@@ -546,7 +546,7 @@ sealed class RecordStore {
 		mFilters.Add(dataFilter);
 
 		OnFiltersChanged(this, EventArgs.Empty);
-		SetRefreshing(true);
+		SetDataChanged(true);
 
 		if (DataChanged != null)
 			DataChanged(this, EventArgs.Empty);
@@ -556,7 +556,7 @@ sealed class RecordStore {
 		if (mFilters.Contains(dataFilter)) {
 			mFilters.Remove(dataFilter);
 			OnFiltersChanged(this, EventArgs.Empty);
-			SetRefreshing(true);
+			SetDataChanged(true);
 
 			if (DataChanged != null)
 				DataChanged(this, EventArgs.Empty);

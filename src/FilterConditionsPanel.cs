@@ -150,7 +150,7 @@ internal sealed partial class FilterConditionsPanel : UserControl {
 
         newObject.AddMoreInvoke += new EventHandler(AddFilterControl);
         newObject.RemoveInvoke += new EventHandler(RemoveFilterControl);
-        newObject.ConditionChanged += new EventHandler(ChanhedCondition);
+        newObject.ConditionChanged += new EventHandler(ChangedCondition);
 
         // Each new control is brought to the front and then docked to the top, so it stacks in
         // docking order relative to the other top-docked controls.
@@ -214,7 +214,7 @@ internal sealed partial class FilterConditionsPanel : UserControl {
     }
 
     /// <summary>
-    /// Handles the RemoveMe event of the filterConditionView control
+    /// Handles the RemoveInvoke event of a condition view
     /// </summary>
     /// <param name="sender">The source of the event.</param>
     /// <param name="e">The <see cref="System.EventArgs" /> instance containing the event data.</param>
@@ -223,11 +223,11 @@ internal sealed partial class FilterConditionsPanel : UserControl {
     }
 
     /// <summary>
-    /// Changeds the condition.
+    /// Handles the ConditionChanged event of a condition view.
     /// </summary>
     /// <param name="sender">The source of the event.</param>
     /// <param name="e">The <see cref="System.EventArgs" /> instance containing the event data.</param>
-    private void ChanhedCondition(object sender, EventArgs e) {
+    private void ChangedCondition(object sender, EventArgs e) {
         // Any condition edit replaces the whole condition list, not just the changed entry.
         if (this.currentFilter != null) {
             this.currentFilter.Conditions = this.GetCurrentFilterConditions();

@@ -7,11 +7,11 @@ partial class FilterEditorControl {
 	private void InitializeComponent() {
 		this.tableLayoutPanel = new TableLayoutPanel();
 		this.cbProperties = new ComboBox();
-		this.cbExpectedValues = new ComboBox();
+		this.cbOperators = new ComboBox();
 		this.lblExpressionType = new Label();
 		this.lnkValue = new LinkLabel();
-		this.btnApply = new Button();
-		this.btnCancel = new Button();
+		this.btnAddMore = new Button();
+		this.btnRemove = new Button();
 		this.tableLayoutPanel.SuspendLayout();
 		this.SuspendLayout();
 		// 
@@ -25,11 +25,11 @@ partial class FilterEditorControl {
 		this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 26F));
 		this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 26F));
 		this.tableLayoutPanel.Controls.Add(this.cbProperties, 0, 0);
-		this.tableLayoutPanel.Controls.Add(this.cbExpectedValues, 1, 0);
+		this.tableLayoutPanel.Controls.Add(this.cbOperators, 1, 0);
 		this.tableLayoutPanel.Controls.Add(this.lblExpressionType, 2, 0);
 		this.tableLayoutPanel.Controls.Add(this.lnkValue, 3, 0);
-		this.tableLayoutPanel.Controls.Add(this.btnApply, 4, 0);
-		this.tableLayoutPanel.Controls.Add(this.btnCancel, 5, 0);
+		this.tableLayoutPanel.Controls.Add(this.btnAddMore, 4, 0);
+		this.tableLayoutPanel.Controls.Add(this.btnRemove, 5, 0);
 		this.tableLayoutPanel.Dock = DockStyle.Fill;
 		this.tableLayoutPanel.Location = new Point(0, 0);
 		this.tableLayoutPanel.Name = "tableLayoutPanel";
@@ -46,13 +46,13 @@ partial class FilterEditorControl {
 		this.cbProperties.TabIndex = 0;
 		this.cbProperties.SelectedIndexChanged += new System.EventHandler(this.cbProperties_SelectedIndexChanged);
 		// 
-		// cbExpectedValues
+		// cbOperators
 		// 
-		this.cbExpectedValues.Dock = DockStyle.Fill;
-		this.cbExpectedValues.DropDownStyle = ComboBoxStyle.DropDownList;
-		this.cbExpectedValues.Name = "cbExpectedValues";
-		this.cbExpectedValues.TabIndex = 1;
-		this.cbExpectedValues.SelectedIndexChanged += new System.EventHandler(this.cbExpectedValues_SelectedIndexChanged);
+		this.cbOperators.Dock = DockStyle.Fill;
+		this.cbOperators.DropDownStyle = ComboBoxStyle.DropDownList;
+		this.cbOperators.Name = "cbOperators";
+		this.cbOperators.TabIndex = 1;
+		this.cbOperators.SelectedIndexChanged += new System.EventHandler(this.cbOperators_SelectedIndexChanged);
 		// 
 		// lblExpressionType
 		// 
@@ -71,25 +71,25 @@ partial class FilterEditorControl {
 		this.lnkValue.TabStop = true;
 		this.lnkValue.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkValue_LinkClicked);
 		// 
-		// btnApply
+		// btnAddMore
 		// 
-		this.btnApply.Dock = DockStyle.Fill;
-		this.btnApply.Margin = new Padding(1);
-		this.btnApply.Name = "btnApply";
-		this.btnApply.TabIndex = 4;
-		this.btnApply.Text = "+";
-		this.btnApply.UseVisualStyleBackColor = true;
-		this.btnApply.Click += new System.EventHandler(this.btnApply_Click);
+		this.btnAddMore.Dock = DockStyle.Fill;
+		this.btnAddMore.Margin = new Padding(1);
+		this.btnAddMore.Name = "btnAddMore";
+		this.btnAddMore.TabIndex = 4;
+		this.btnAddMore.Text = "+";
+		this.btnAddMore.UseVisualStyleBackColor = true;
+		this.btnAddMore.Click += new System.EventHandler(this.btnAddMore_Click);
 		// 
-		// btnCancel
+		// btnRemove
 		// 
-		this.btnCancel.Dock = DockStyle.Fill;
-		this.btnCancel.Margin = new Padding(1);
-		this.btnCancel.Name = "btnCancel";
-		this.btnCancel.TabIndex = 5;
-		this.btnCancel.Text = "-";
-		this.btnCancel.UseVisualStyleBackColor = true;
-		this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+		this.btnRemove.Dock = DockStyle.Fill;
+		this.btnRemove.Margin = new Padding(1);
+		this.btnRemove.Name = "btnRemove";
+		this.btnRemove.TabIndex = 5;
+		this.btnRemove.Text = "-";
+		this.btnRemove.UseVisualStyleBackColor = true;
+		this.btnRemove.Click += new System.EventHandler(this.btnRemove_Click);
 		// 
 		// FilterEditorControl
 		// 

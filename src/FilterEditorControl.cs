@@ -9,16 +9,16 @@ using iBloodTracker.Controls.Filters.Editors;
 
 internal sealed partial class FilterEditorControl : UserControl {
 	bool mNotifyChange;
-	IFilterCondition mCurrentFilter;
+	IFilterCondition mCurrentCondition;
 	public event EventHandler ConditionChanged;
 	public event EventHandler AddMoreInvoke;
 	public event EventHandler RemoveInvoke;
 	private IContainer components;
 	private TableLayoutPanel tableLayoutPanel;
 	private ComboBox cbProperties;
-	private Button btnApply;
-	private Button btnCancel;
-	private ComboBox cbExpectedValues;
+	private Button btnAddMore;
+	private Button btnRemove;
+	private ComboBox cbOperators;
 	private LinkLabel lnkValue;
 	private Label lblExpressionType;
 
@@ -28,7 +28,7 @@ internal sealed partial class FilterEditorControl : UserControl {
 		// not match, the combo box shows the item's ToString instead.
 		cbProperties.DisplayMember = StringResources.GetString(332919930);
 		cbProperties.ValueMember = StringResources.GetString(332919905);
-		cbExpectedValues.DisplayMember = StringResources.GetString(332920218);
+		cbOperators.DisplayMember = StringResources.GetString(332920218);
 	}
 
 	/// <summary>
@@ -41,7 +41,7 @@ internal sealed partial class FilterEditorControl : UserControl {
 	}
 
 	public IFilterCondition GetCondition() {
-		return mCurrentFilter;
+		return mCurrentCondition;
 	}
 
 	/// <summary>
@@ -49,7 +49,7 @@ internal sealed partial class FilterEditorControl : UserControl {
 	/// </summary>
 	public void SetDataSource(IFilterCondition condition) {
 		mNotifyChange = false;
-		mCurrentFilter = condition;
+		mCurrentCondition = condition;
 
 		foreach (FilteredProperty property in cbProperties.Items) {
 			if (property.Info == condition.TargetProperty)
@@ -63,16 +63,16 @@ internal sealed partial class FilterEditorControl : UserControl {
 	void ShowCondition() {
 		bool notifyChange = mNotifyChange;
 		mNotifyChange = false;
-		cbExpectedValues.DataSource = mCurrentFilter.Operators;
-		cbExpectedValues.SelectedItem = mCurrentFilter.Operator;
+		cbOperators.DataSource = mCurrentCondition.Operators;
+		cbOperators.SelectedItem = mCurrentCondition.Operator;
 		ShowValue();
 		mNotifyChange = notifyChange;
 	}
 
 	void ShowValue() {
-		string text = Convert.ToString(mCurrentFilter.Value);
+		string text = Convert.ToString(mCurrentCondition.Value);
 		lnkValue.Text = text.Length == 0 ? "..." : text;
-		lblExpressionType.Text = mCurrentFilter.ValueType.Name;
+		lblExpressionType.Text = mCurrentCondition.ValueType.Name;
 	}
 
 	void OnConditionChanged() {
@@ -89,41 +89,41 @@ internal sealed partial class FilterEditorControl : UserControl {
 		if (property == null)
 			return;
 
-		if (mCurrentFilter == null || mCurrentFilter.TargetProperty != property.Info) {
+		if (mCurrentCondition == null || mCurrentCondition.TargetProperty != property.Info) {
 			PropertyFilterConditionAttribute attribute = (PropertyFilterConditionAttribute)Attribute.GetCustomAttribute(property.Info, typeof(PropertyFilterConditionAttribute));
-			mCurrentFilter = (IFilterCondition)Activator.CreateInstance(attribute.ConditionType);
-			mCurrentFilter.TargetProperty = property.Info;
+			mCurrentCondition = (IFilterCondition)Activator.CreateInstance(attribute.ConditionType);
+			mCurrentCondition.TargetProperty = property.Info;
 		}
 
 		ShowCondition();
 		OnConditionChanged();
 	}
 
-	void cbExpectedValues_SelectedIndexChanged(object sender, EventArgs e) {
+	void cbOperators_SelectedIndexChanged(object sender, EventArgs e) {
 		if (!mNotifyChange)
 			return;
 
-		mCurrentFilter.Operator = (FilterConditionOperator)cbExpectedValues.SelectedItem;
+		mCurrentCondition.Operator = (FilterConditionOperator)cbOperators.SelectedItem;
 		ShowValue();
 		OnConditionChanged();
 	}
 
 	void lnkValue_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-		using (FilterValueEditor editor = new FilterValueEditor(mCurrentFilter.ValueType, Convert.ToString(mCurrentFilter.Value))) {
+		using (FilterValueEditor editor = new FilterValueEditor(mCurrentCondition.ValueType, Convert.ToString(mCurrentCondition.Value))) {
 			if (editor.ShowDialog(this) == DialogResult.OK) {
-				mCurrentFilter.Value = editor.GetValue();
+				mCurrentCondition.Value = editor.GetValue();
 				ShowValue();
 				OnConditionChanged();
 			}
 		}
 	}
 
-	void btnApply_Click(object sender, EventArgs e) {
+	void btnAddMore_Click(object sender, EventArgs e) {
 		if (AddMoreInvoke != null)
 			AddMoreInvoke(this, EventArgs.Empty);
 	}
 
-	void btnCancel_Click(object sender, EventArgs e) {
+	void btnRemove_Click(object sender, EventArgs e) {
 		if (RemoveInvoke != null)
 			RemoveInvoke(this, EventArgs.Empty);
 	}

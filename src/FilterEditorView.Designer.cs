@@ -15,8 +15,8 @@ partial class FilterEditorView {
         this.dataGridViewCheckBoxColumn4 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
         this.dataGridViewCheckBoxColumn1 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
         this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-        this.deleteLogButton = new System.Windows.Forms.Button();
-        this.newLogButton = new System.Windows.Forms.Button();
+        this.deleteFilterButton = new System.Windows.Forms.Button();
+        this.newFilterButton = new System.Windows.Forms.Button();
         this.label1 = new System.Windows.Forms.Label();
         this.splitContainer1 = new System.Windows.Forms.SplitContainer();
         this.filterConditionsPanel1 = new FilterConditionsPanel();
@@ -74,28 +74,28 @@ partial class FilterEditorView {
         this.dataGridViewTextBoxColumn2.Name = StringResources.GetString(332914995);
         this.dataGridViewTextBoxColumn2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
         // 
-        // deleteLogButton
+        // deleteFilterButton
         // 
-        this.deleteLogButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-        this.deleteLogButton.Enabled = false;
-        this.deleteLogButton.Location = new System.Drawing.Point(84, 342);
-        this.deleteLogButton.Name = StringResources.GetString(332920263);
-        this.deleteLogButton.Size = new System.Drawing.Size(75, 23);
-        this.deleteLogButton.TabIndex = 9;
-        this.deleteLogButton.Text = StringResources.GetString(332920929);
-        this.deleteLogButton.UseVisualStyleBackColor = true;
-        this.deleteLogButton.Click += new System.EventHandler(this.deleteLogButton_Click);
+        this.deleteFilterButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+        this.deleteFilterButton.Enabled = false;
+        this.deleteFilterButton.Location = new System.Drawing.Point(84, 342);
+        this.deleteFilterButton.Name = StringResources.GetString(332920263);
+        this.deleteFilterButton.Size = new System.Drawing.Size(75, 23);
+        this.deleteFilterButton.TabIndex = 9;
+        this.deleteFilterButton.Text = StringResources.GetString(332920929);
+        this.deleteFilterButton.UseVisualStyleBackColor = true;
+        this.deleteFilterButton.Click += new System.EventHandler(this.deleteFilterButton_Click);
         // 
-        // newLogButton
+        // newFilterButton
         // 
-        this.newLogButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-        this.newLogButton.Location = new System.Drawing.Point(3, 342);
-        this.newLogButton.Name = StringResources.GetString(332920279);
-        this.newLogButton.Size = new System.Drawing.Size(75, 23);
-        this.newLogButton.TabIndex = 7;
-        this.newLogButton.Text = StringResources.GetString(332920897);
-        this.newLogButton.UseVisualStyleBackColor = true;
-        this.newLogButton.Click += new System.EventHandler(this.newLogButton_Click);
+        this.newFilterButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+        this.newFilterButton.Location = new System.Drawing.Point(3, 342);
+        this.newFilterButton.Name = StringResources.GetString(332920279);
+        this.newFilterButton.Size = new System.Drawing.Size(75, 23);
+        this.newFilterButton.TabIndex = 7;
+        this.newFilterButton.Text = StringResources.GetString(332920897);
+        this.newFilterButton.UseVisualStyleBackColor = true;
+        this.newFilterButton.Click += new System.EventHandler(this.newFilterButton_Click);
         // 
         // label1
         // 
@@ -116,8 +116,8 @@ partial class FilterEditorView {
         // 
         this.splitContainer1.Panel1.Controls.Add(this.dataGridView1);
         this.splitContainer1.Panel1.Controls.Add(this.label1);
-        this.splitContainer1.Panel1.Controls.Add(this.deleteLogButton);
-        this.splitContainer1.Panel1.Controls.Add(this.newLogButton);
+        this.splitContainer1.Panel1.Controls.Add(this.deleteFilterButton);
+        this.splitContainer1.Panel1.Controls.Add(this.newFilterButton);
         // 
         // splitContainer1.Panel2
         // 
@@ -163,8 +163,8 @@ partial class FilterEditorView {
     private System.Windows.Forms.DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn4;
     private System.Windows.Forms.DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn1;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
-    private System.Windows.Forms.Button deleteLogButton;
-    private System.Windows.Forms.Button newLogButton;
+    private System.Windows.Forms.Button deleteFilterButton;
+    private System.Windows.Forms.Button newFilterButton;
     private System.Windows.Forms.Label label1;
     private System.Windows.Forms.SplitContainer splitContainer1;
 }

@@ -76,16 +76,16 @@ internal sealed partial class FilterEditorView : UserControl {
         // Built-in filters and an empty selection leave both delete and condition editing
         // disabled, so system filters can only be viewed.
         if (filter != null && !filter.IsSystem) {
-            this.deleteLogButton.Enabled = true;
+            this.deleteFilterButton.Enabled = true;
             this.filterConditionsPanel1.Enabled = true;
         }
         else {
-            this.deleteLogButton.Enabled = false;
+            this.deleteFilterButton.Enabled = false;
             this.filterConditionsPanel1.Enabled = false;
         }
     }
 
-    private void newLogButton_Click(object sender, EventArgs e) {
+    private void newFilterButton_Click(object sender, EventArgs e) {
         // The default name is numbered one past the current filter count, e.g. with 3 filters the
         // new one gets 4; names can repeat after deletions.
         RecordsFilter filter = new RecordsFilter(String.Format(StringResources.GetString(332915337), Singleton<RecordStore>.GetInstance().GetFilters().Count + 1), false);
@@ -95,7 +95,7 @@ internal sealed partial class FilterEditorView : UserControl {
         Singleton<RecordStore>.GetInstance().AddFilter(filter);
     }
 
-    private void deleteLogButton_Click(object sender, EventArgs e) {
+    private void deleteFilterButton_Click(object sender, EventArgs e) {
         if (DialogResult.Yes ==
             MessageBox.Show(this, Resources2.GetStringResource11(), Resources2.GetStringResource3(), MessageBoxButtons.YesNo, MessageBoxIcon.Question)) {
 

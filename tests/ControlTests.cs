@@ -35,8 +35,8 @@ public class ControlTests {
 			Assert.Same(notes, row.GetCondition());
 			Assert.Equal(1, changes);
 
-			TestSupport.Field<Button>(row, "btnApply").PerformClick();
-			TestSupport.Field<Button>(row, "btnCancel").PerformClick();
+			TestSupport.Field<Button>(row, "btnAddMore").PerformClick();
+			TestSupport.Field<Button>(row, "btnRemove").PerformClick();
 			Assert.Equal(1, added);
 			Assert.Equal(1, removed);
 		}
@@ -55,7 +55,7 @@ public class ControlTests {
 			TestSupport.Field<ComboBox>(row, "cbProperties").SelectedIndex = 9;
 			Assert.IsType<FilterConditionString>(filter.Conditions[0]);
 
-			TestSupport.Field<Button>(row, "btnCancel").PerformClick();
+			TestSupport.Field<Button>(row, "btnRemove").PerformClick();
 			Assert.Empty(filter.Conditions);
 		}
 	}

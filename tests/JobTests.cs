@@ -108,7 +108,7 @@ public class JobTests {
 
 		// The view stays bound to the store's filters, as the program's filters dialog does.
 		Form form = TestSupport.Show(new FilterEditorView());
-		TestSupport.Field<Button>(form.Controls[0], "newLogButton").PerformClick();
+		TestSupport.Field<Button>(form.Controls[0], "newFilterButton").PerformClick();
 		form.Hide();
 
 		RecordsFilter filter = (RecordsFilter)store.GetUserFilters().Single();

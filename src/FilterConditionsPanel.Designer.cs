@@ -69,7 +69,7 @@ partial class FilterConditionsPanel {
         this.buttonMore.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
         this.buttonMore.FlatAppearance.BorderSize = 0;
         this.buttonMore.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.buttonMore.Image = Resources2.GetBitmapResource3();
+        this.buttonMore.Image = Resources2.GetAddConditionImage();
         this.buttonMore.Location = new System.Drawing.Point(402, 1);
         this.buttonMore.Name = StringResources.GetString(332920279);
         this.buttonMore.Size = new System.Drawing.Size(26, 24);

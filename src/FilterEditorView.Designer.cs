@@ -133,7 +133,7 @@ partial class FilterEditorView {
         | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
         this.filterConditionsPanel1.AutoScroll = true;
-        this.filterConditionsPanel1.BackgroundImage = Resources2.GetBitmapResource5();
+        this.filterConditionsPanel1.BackgroundImage = Resources2.GetConditionsBackgroundImage();
         this.filterConditionsPanel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
         this.filterConditionsPanel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.filterConditionsPanel1.Location = new System.Drawing.Point(0, 0);

@@ -97,7 +97,7 @@ internal sealed partial class FilterEditorView : UserControl {
 
     private void deleteFilterButton_Click(object sender, EventArgs e) {
         if (DialogResult.Yes ==
-            MessageBox.Show(this, Resources2.GetStringResource11(), Resources2.GetStringResource3(), MessageBoxButtons.YesNo, MessageBoxIcon.Question)) {
+            MessageBox.Show(this, Resources2.GetDeleteFilterQuestion(), Resources2.GetDeleteFilterCaption(), MessageBoxButtons.YesNo, MessageBoxIcon.Question)) {
 
             Singleton<RecordStore>.GetInstance().RemoveFilter(this.GetSelectedFilter());
         }

@@ -169,7 +169,7 @@ internal sealed class GridPrinter
             // Scales all columns up to fill the page exactly; e.g. widths 100 and 200 on a
             // 600-wide margin become 200 and 400. With no visible columns columnsLength is 0, but
             // the loop then has nothing to scale.
-            float multiplier = (e.MarginBounds.Width * 1F) / (columnsLength * 1F);
+            float multiplier = e.MarginBounds.Width / columnsLength;
             
             for(int i = 0 ; i < pColumnLengths.Length ; i++)
                 pColumnLengths[i] = pColumnLengths[i] * multiplier;
@@ -242,21 +242,21 @@ internal sealed class GridPrinter
         }
         else
         {
-            DataGridViewCell dgvr = pCurrentDataGridView.Rows[row].Cells[column];
+            DataGridViewCell cell = pCurrentDataGridView.Rows[row].Cells[column];
 
             // Cells with their own or row-level style use inherited colours; all others share the
             // cached default brushes from SetGrid.
-            if (dgvr.HasStyle || Grid().Rows[row].HasDefaultCellStyle)
+            if (cell.HasStyle || Grid().Rows[row].HasDefaultCellStyle)
             {
-                using (Brush backBrush = new SolidBrush(dgvr.InheritedStyle.BackColor))
+                using (Brush backBrush = new SolidBrush(cell.InheritedStyle.BackColor))
                     g.FillRectangle(backBrush, area);
-                using (Brush foreBrush = new SolidBrush(dgvr.InheritedStyle.ForeColor))
-                    g.DrawString(dgvr.FormattedValue.ToString(), pPrintFont, foreBrush, areaWithInset);
+                using (Brush foreBrush = new SolidBrush(cell.InheritedStyle.ForeColor))
+                    g.DrawString(cell.FormattedValue.ToString(), pPrintFont, foreBrush, areaWithInset);
             }
             else
             {
                 g.FillRectangle(pBackColorBrush, area);
-                g.DrawString(dgvr.FormattedValue.ToString(), pPrintFont, pForeColorBrush, areaWithInset);
+                g.DrawString(cell.FormattedValue.ToString(), pPrintFont, pForeColorBrush, areaWithInset);
             }
         }
 
@@ -376,7 +376,7 @@ internal sealed class GridPrinter
         // result never exceeds that width.
         RectangleF boundingRect = new RectangleF(0f, 0f, 1000, 1000);
         CharacterRange[] characterRanges = { new CharacterRange(0, text.Length) };
-        Region[] regions = new Region[1];
+        Region[] regions;
 
         stringFormat.SetMeasurableCharacterRanges(characterRanges);
         regions = graphics.MeasureCharacterRanges(text, font, boundingRect, stringFormat);

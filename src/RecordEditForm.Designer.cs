@@ -11,9 +11,9 @@ internal sealed class RecordEditForm : Form
     Button cancelButton;
     Label dtLabel;
     Label diaLabel;
-    DateTimePicker dtTextBox;
+    DateTimePicker datePicker;
     GroupBox dateTimeGroupBox;
-    DateTimePicker timeTextBox;
+    DateTimePicker timePicker;
     Label timeLabel;
     GroupBox pressureGroupBox;
     Label pressureLabel;
@@ -51,7 +51,7 @@ internal sealed class RecordEditForm : Form
     public Record ReadRecord()
     {
         Record record = new Record();
-        record.Date = dtTextBox.Value.Date.Add(new TimeSpan(timeTextBox.Value.TimeOfDay.Hours, timeTextBox.Value.TimeOfDay.Minutes, 0));
+        record.Date = datePicker.Value.Date.Add(new TimeSpan(timePicker.Value.TimeOfDay.Hours, timePicker.Value.TimeOfDay.Minutes, 0));
         record.Systolic = (int)sysNum.Value;
         record.Diastolic = (int)diaNum.Value;
         record.Pulse = (int)pulseProperty.GetValueSpinner().Value;
@@ -66,8 +66,8 @@ internal sealed class RecordEditForm : Form
 
     public void ShowRecord(Record record)
     {
-        dtTextBox.Value = dtTextBox.MinDate > record.Date ? dtTextBox.MinDate : record.Date;
-        timeTextBox.Value = timeTextBox.Value.Date.Add(record.Date.TimeOfDay);
+        datePicker.Value = datePicker.MinDate > record.Date ? datePicker.MinDate : record.Date;
+        timePicker.Value = timePicker.Value.Date.Add(record.Date.TimeOfDay);
         sysNum.Value = record.Systolic;
         diaNum.Value = record.Diastolic;
         notesTextBox.Text = record.Notes;
@@ -84,12 +84,12 @@ internal sealed class RecordEditForm : Form
     {
         if (isNew)
         {
-            Text = Resources2.GetStringResource7();
-            saveButton.Text = Resources2.GetStringResource6();
+            Text = Resources2.GetNewRecordTitle();
+            saveButton.Text = Resources2.GetNewRecordSaveText();
             return;
         }
-        Text = Resources2.GetStringResource20();
-        saveButton.Text = Resources2.GetStringResource19();
+        Text = Resources2.GetEditRecordTitle();
+        saveButton.Text = Resources2.GetEditRecordSaveText();
     }
 
     public void BindTagChoices(RecordStore store)
@@ -113,7 +113,7 @@ internal sealed class RecordEditForm : Form
         SaveCustomProperties();
     }
 
-    void ButtonClick(object sender, EventArgs e)
+    void tagsButton_Click(object sender, EventArgs e)
     {
         string tag = tagsCombobox.SelectedItem as string;
         if (tag != null)
@@ -158,7 +158,7 @@ internal sealed class RecordEditForm : Form
             // The saved values fill a new record's rows; a shown record keeps its own.
             if (row != null && !recordShown)
             {
-                row.GetValueSpinner().Value = SettingsHolder.Instance.KeyedMap.Get<int>(StringResources.GetString(332916856) + row.Name, -1);
+                row.GetValueSpinner().Value = SettingsHolder.Instance.KeyedMap.Get<int>(StringResources.GetString(332916856) + row.Name, Record.NoValue);
             }
         }
     }
@@ -187,9 +187,9 @@ internal sealed class RecordEditForm : Form
         cancelButton = new Button();
         dtLabel = new Label();
         diaLabel = new Label();
-        dtTextBox = new DateTimePicker();
+        datePicker = new DateTimePicker();
         dateTimeGroupBox = new GroupBox();
-        timeTextBox = new DateTimePicker();
+        timePicker = new DateTimePicker();
         timeLabel = new Label();
         pressureGroupBox = new GroupBox();
         diaNum = new NumericInput();
@@ -259,17 +259,17 @@ internal sealed class RecordEditForm : Form
         dtLabel.TabIndex = 7;
         dtLabel.Text = "&Date:";
 
-        dtTextBox.CustomFormat = "MMMM dd, yyyy";
-        dtTextBox.Format = DateTimePickerFormat.Short;
-        dtTextBox.Location = new Point(88, 24);
-        dtTextBox.Name = "dtTextBox";
-        dtTextBox.RightToLeft = System.Windows.Forms.RightToLeft.No;
-        dtTextBox.Size = new Size(119, 20);
-        dtTextBox.TabIndex = 1;
+        datePicker.CustomFormat = "MMMM dd, yyyy";
+        datePicker.Format = DateTimePickerFormat.Short;
+        datePicker.Location = new Point(88, 24);
+        datePicker.Name = "datePicker";
+        datePicker.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        datePicker.Size = new Size(119, 20);
+        datePicker.TabIndex = 1;
 
-        dateTimeGroupBox.Controls.Add(timeTextBox);
+        dateTimeGroupBox.Controls.Add(timePicker);
         dateTimeGroupBox.Controls.Add(timeLabel);
-        dateTimeGroupBox.Controls.Add(dtTextBox);
+        dateTimeGroupBox.Controls.Add(datePicker);
         dateTimeGroupBox.Controls.Add(dtLabel);
         dateTimeGroupBox.Location = new Point(0, 0);
         dateTimeGroupBox.Name = "pdtGroupBox";
@@ -278,14 +278,14 @@ internal sealed class RecordEditForm : Form
         dateTimeGroupBox.TabStop = false;
         dateTimeGroupBox.Text = "Date:";
 
-        timeTextBox.CustomFormat = "hh:mm tt";
-        timeTextBox.Format = DateTimePickerFormat.Custom;
-        timeTextBox.Location = new Point(88, 50);
-        timeTextBox.Name = "timeTextBox";
-        timeTextBox.RightToLeft = System.Windows.Forms.RightToLeft.No;
-        timeTextBox.ShowUpDown = true;
-        timeTextBox.Size = new Size(119, 20);
-        timeTextBox.TabIndex = 2;
+        timePicker.CustomFormat = "hh:mm tt";
+        timePicker.Format = DateTimePickerFormat.Custom;
+        timePicker.Location = new Point(88, 50);
+        timePicker.Name = "timePicker";
+        timePicker.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        timePicker.ShowUpDown = true;
+        timePicker.Size = new Size(119, 20);
+        timePicker.TabIndex = 2;
 
         timeLabel.AutoSize = true;
         timeLabel.Location = new Point(15, 54);
@@ -436,7 +436,7 @@ internal sealed class RecordEditForm : Form
         tagsButton.TabIndex = 14;
         tagsButton.Text = "&1";
         tagsButton.UseVisualStyleBackColor = true;
-        tagsButton.Click += new System.EventHandler(ButtonClick);
+        tagsButton.Click += new System.EventHandler(tagsButton_Click);
 
         // 
         // tagsCombobox

@@ -73,7 +73,7 @@ partial class RecordMappingForm {
 		// 
 		// tabSections
 		// 
-		foreach (SectionControl section in this.mContextMenus) {
+		foreach (SectionControl section in this.mSections) {
 			TabPage page = new TabPage(section.Text);
 			section.Dock = DockStyle.Fill;
 			page.Controls.Add(section);

@@ -13,7 +13,7 @@ internal sealed partial class RecordMappingForm: MainForm {
 	/// Section instances are created with the form, one per form instance, not shared between
 	/// forms.
 	/// </summary>
-	SectionControl[] mContextMenus = new SectionControl[] {			
+	SectionControl[] mSections = new SectionControl[] {			
 		new ConnectionSection(),
 		new ReportSection()
 	};

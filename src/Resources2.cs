@@ -61,7 +61,7 @@ internal sealed class Resources2 {
         return ((global::System.Drawing.Bitmap)(obj));
     }
 
-    internal static global::System.Drawing.Bitmap GetBitmapResource3() {
+    internal static global::System.Drawing.Bitmap GetAddConditionImage() {
         object obj = GetResourceManager().GetObject(StringResources.GetString(332912329), resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
@@ -71,7 +71,7 @@ internal sealed class Resources2 {
         return GetResourceManager().GetString(StringResources.GetString(332912378), resourceCulture);
     }
 
-    internal static global::System.Drawing.Bitmap GetBitmapResource5() {
+    internal static global::System.Drawing.Bitmap GetConditionsBackgroundImage() {
         object obj = GetResourceManager().GetObject(StringResources.GetString(332912363), resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
@@ -80,7 +80,7 @@ internal sealed class Resources2 {
         return GetResourceManager().GetString(StringResources.GetString(332912150), resourceCulture);
     }
 
-    internal static string GetStringResource3() {
+    internal static string GetDeleteFilterCaption() {
         return GetResourceManager().GetString(StringResources.GetString(332912181), resourceCulture);
     }
 
@@ -88,11 +88,11 @@ internal sealed class Resources2 {
         return GetResourceManager().GetString(StringResources.GetString(332912221), resourceCulture);
     }
 
-    internal static string GetStringResource6() {
+    internal static string GetNewRecordSaveText() {
         return GetResourceManager().GetString(StringResources.GetString(332912252), resourceCulture);
     }
 
-    internal static string GetStringResource7() {
+    internal static string GetNewRecordTitle() {
         return GetResourceManager().GetString(StringResources.GetString(332912234), resourceCulture);
     }
 
@@ -108,7 +108,7 @@ internal sealed class Resources2 {
         return GetResourceManager().GetString(StringResources.GetString(332912553), resourceCulture);
     }
 
-    internal static string GetStringResource11() {
+    internal static string GetDeleteFilterQuestion() {
         return GetResourceManager().GetString(StringResources.GetString(332912598), resourceCulture);
     }
 
@@ -144,11 +144,11 @@ internal sealed class Resources2 {
         return ((global::System.Drawing.Bitmap)(obj));
     }
 
-    internal static string GetStringResource19() {
+    internal static string GetEditRecordSaveText() {
         return GetResourceManager().GetString(StringResources.GetString(332912470), resourceCulture);
     }
 
-    internal static string GetStringResource20() {
+    internal static string GetEditRecordTitle() {
         return GetResourceManager().GetString(StringResources.GetString(332912509), resourceCulture);
     }
 
